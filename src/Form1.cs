@@ -344,10 +344,10 @@ namespace File_Organizer
                         catch { }
 
                         // The folder is re-listed on each pass, so files moved by earlier passes
-                        // are gone. The EndsWith test ignores case, so the first variant of an
+                        // are gone. The extension test ignores case, so the first variant of an
                         // extension collects every case form, such as ".jpg" and ".JPG". The later
                         // variant then finds nothing.
-                        IEnumerable<string> other_results = Directory.GetFiles(folderpath, "*.*", SearchOption.TopDirectoryOnly).Where(y => y.EndsWith(item, StringComparison.OrdinalIgnoreCase));
+                        IEnumerable<string> other_results = Directory.GetFiles(folderpath, "*.*", SearchOption.TopDirectoryOnly).Where(y => string.Equals(Path.GetExtension(y), item, StringComparison.OrdinalIgnoreCase));
 
                         foreach (string other_filenames in other_results)
                         {
