@@ -85,8 +85,8 @@ namespace File_Organizer.Tests
             {
                 "Text Files/a.txt", "Documents/b.pdf", "Excel Files/c.xls", "Images/d.png", "Images/e.jpg",
                 "Musics/f.mp3", "Videos/g.mkv", "Compressed/h.zip", "PowerPoint Files/i.pptx", "Word Files/j.docx",
-                "Other Files/Makefile", "Other Files/LICENSE", "Other Files/.md/notes.md", "Other Files/.csv/x.csv",
-                "Other Files/.log/y.log", "sub/k.txt"
+                "Other Files/Makefile", "Other Files/.md/notes.md", "Other Files/.csv/x.csv", "Other Files/.log/y.log",
+                "Other Files/LICENSE", "sub/k.txt"
             };
             foreach (string file in expected)
                 Write(file.StartsWith("sub/") ? file : Path.GetFileName(file));
